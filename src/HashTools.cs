@@ -8,7 +8,7 @@ namespace Jalbeno.Update.Config
     {
         public static string CalculateSha256Hash(string filePath)
         {
-            SHA256 sha256 = SHA256.Create();
+            using (SHA256 sha256 = SHA256.Create())
             using (FileStream fileStream = File.OpenRead(filePath))
             {
                 return BitConverter.ToString(sha256.ComputeHash(fileStream)).Replace("-", String.Empty);
